@@ -221,6 +221,20 @@ namespace CAN_Reprogramming_Tool
         public MyWebBrowserCtrl webBrowser;
         private CANDiagnostic mainControl;
 
+        public Configurationtab(System.Windows.Forms.TabControl parent, CANDiagnostic mainControl)
+        {
+            this.parent = parent;
+            this.mainControl = mainControl;
+            TabPage page = new TabPage("Configuration");
+            webBrowser = new MyWebBrowserCtrl();
+            webBrowser.Dock = DockStyle.Fill;
+            webBrowser.ObjectForScripting = mainControl;
+            webBrowser.NewWindow3 += myWebBrowserCtrl1_NewWindow3;
+            page.Controls.Add(webBrowser);
+            parent.TabPages.Add(page);
+            webBrowser.Navigate(new Uri(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ConfigurationLayout.html")));
+        }
+
     private void myWebBrowserCtrl1_NewWindow3(ref object ppDisp, ref bool cancel, uint dwFlagsobject, object sender, string bstrURL)
     {
       cancel = true;
@@ -238,6 +252,28 @@ namespace CAN_Reprogramming_Tool
 
         public CANDiagnostic mainControl;
 
+        public WebBrowserTab(Uri url, System.Windows.Forms.TabControl parent, int nodeId, CANDiagnostic mainControl)
+        {
+            this.parent = parent;
+            this.mainControl = mainControl;
+            thisNodeId = nodeId;
+            thisPage = new TabPage("Node Id: " + nodeId);
+            webBrowser = new MyWebBrowserCtrl();
+            webBrowser.Dock = DockStyle.Fill;
+            webBrowser.ObjectForScripting = mainControl;
+            webBrowser.NewWindow3 += myWebBrowserCtrl1_NewWindow3;
+            // The page's own navigation is not a navigation away from it
+            WebBrowserDocumentCompletedEventHandler watchNavigating = null;
+            watchNavigating = (sender, e) =>
+            {
+                webBrowser.DocumentCompleted -= watchNavigating;
+                webBrowser.Navigating += WebBrowser_Navigating;
+            };
+            webBrowser.DocumentCompleted += watchNavigating;
+            thisPage.Controls.Add(webBrowser);
+            parent.TabPages.Add(thisPage);
+            webBrowser.Navigate(url);
+        }
 
         private void WebBrowser_Navigating(object sender, WebBrowserNavigatingEventArgs e)
         {

@@ -34,11 +34,11 @@ namespace CAN_Reprogramming_Tool {
         private const int TC_IDX_SECAUTH = 4;
         static string PCAN_EXE_FILENAME = "CO_PCAN_DEMO.exe";
         /// <summary>
-        /// Paths are built from the working directory, not the executable's folder, so launching
-        /// from elsewhere changes where Support and the utility are looked for.
+        /// Paths are built from the program's own folder, so Support and the utility are found
+        /// wherever it is launched from.
         /// </summary>
-        static string SUPPORT_DIR = Path.Combine(Directory.GetCurrentDirectory(), "Support");
-        static string PCAN_DEMO_FILEPATH = Path.Combine(Directory.GetCurrentDirectory(), PCAN_EXE_FILENAME);
+        static string SUPPORT_DIR = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Support");
+        static string PCAN_DEMO_FILEPATH = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, PCAN_EXE_FILENAME);
         static string METADATA_DATAFORMATS_FILEPATH = Path.Combine(SUPPORT_DIR, "DataFormats.xml");
         static string METADATA_DATAFIELDS_FILEPATH = Path.Combine(SUPPORT_DIR, "DataFields.xml");
         static string METADATA_DATARECORDS_FILEPATH = Path.Combine(SUPPORT_DIR, "DataRecords.xml");
@@ -76,6 +76,13 @@ namespace CAN_Reprogramming_Tool {
             string version = VersionInfo.ProductMajorPart + "." + VersionInfo.ProductMinorPart + "." + VersionInfo.ProductBuildPart;
             this.Text += " v" + version;
 
+            // Defaults are applied before the EDS box is filled, so the values its change handler
+            // takes from a saved EDS file stand.
+            chargerCOBIDTextField.Text = "600";
+            chargerCOBIDTextField.ReadOnly = true;
+            programmerCOBIDTextField.Text = "580";
+            programmerCOBIDTextField.ReadOnly = true;
+
             // Set saved file paths from last session's config file
             txtEDSFile.Text = Settings.values["EDSFilePath"];
 
@@ -91,14 +98,6 @@ namespace CAN_Reprogramming_Tool {
             cmbPCANChannel.Text = Settings.values["PCANChannel"];
             numNodeID.Value = Convert.ToInt32(Settings.values["NodeID"]);
             timeoutUpDown.Value = Convert.ToInt32(Settings.values["Timeout"]);
-
-            // Defaults are applied before any EDS load. The EDS box was filled earlier, and its
-            // change handler may already have replaced these values, so the defaults here
-            // overwrite them.
-            chargerCOBIDTextField.Text = "600";
-            chargerCOBIDTextField.ReadOnly = true;
-            programmerCOBIDTextField.Text = "580";
-            programmerCOBIDTextField.ReadOnly = true;
 
             ToolTip.SetToolTip(btnDetectSettings, "Finds a connection using the eds files in '" + SUPPORT_DIR + "'.");
 
@@ -377,10 +376,8 @@ namespace CAN_Reprogramming_Tool {
                 if (GetChargerCRC(Convert.ToInt32(cmbBaudRate.Text), Convert.ToInt32(nodeId)).IndexOf("FAILEDCO_PCAN_DEMO>") < 0) {
                     numNodes++;
                 }
-                // The cursor is reset inside the loop, so the wait cursor lasts only through the
-                // first query.
-                Cursor.Current = Cursors.Default;
             }
+            Cursor.Current = Cursors.Default;
 
 
             // Exactly one node counts as a single charger, and two or more are reported as
@@ -997,7 +994,7 @@ namespace CAN_Reprogramming_Tool {
          * <param name="sourceFileLocation">Filepath for the file to programmed to the charger.</param>
          * <returns>The filepath of the CRC file, or an empty string if none is found. </returns>
          */
-        private string GetDefaultCRCPath(string sourceFileLocation) {
+        internal string GetDefaultCRCPath(string sourceFileLocation) {
             string defaultCRC = "crc_s.txt";
             if (File.Exists(sourceFileLocation)) {
                 FileInfo fileInfo = new FileInfo(sourceFileLocation);
@@ -1086,9 +1083,9 @@ namespace CAN_Reprogramming_Tool {
                     string crcFilePath = pNodeIdToPath.Values.First().Item2;
                     if (crcFilePath != "") {
                         // The node to query is taken from the CRC file's nodeId line, not from the
-                        // dictionary keys. If the file has no such line, the sub-node CRCs are not
-                        // read, allMatch stays true, and no CRC failure is raised.
+                        // dictionary keys. Without such a line the saved NodeID is used.
                         string nodeId = GetNodeIDFromFile(crcFilePath);
+                        if (nodeId == "") { nodeId = Settings.values["NodeID"]; }
                         if (nodeId != "") {
                             string[] temp = GetValueFromCharger(16512, 0, 4, 1, Convert.ToInt32(Settings.values["BaudRate"]), Convert.ToInt32(nodeId), Convert.ToInt32(Settings.values["PCANChannel"]));
                             if (temp[1] != "Failed") {
@@ -1514,11 +1511,10 @@ namespace CAN_Reprogramming_Tool {
                 string[] prodYearWeekData = GetValueFromCharger(4120, 4, 4, 10, Convert.ToInt32(Settings.values["BaudRate"]), Convert.ToInt32(Settings.values["NodeID"]), Convert.ToInt32(Settings.values["PCANChannel"]));
                 if (prodYearWeekData.Count() >= 4) {
                     // The production stamp is built from byte 3 followed by the first hex digit of
-                    // byte 2, parsed as hex. It is then split by 53 into two numbers and padded to
-                    // four characters. Example: 0x6A5 = 1701 gives 32 and 5, which concatenate to
-                    // "325" and pad to "0325".
+                    // byte 2, parsed as hex. It is then split by 53 into year and week, each padded
+                    // to two digits. Example: 0x6A5 = 1701 gives 32 and 5, which give "3205".
                     int prodYearWeek = int.Parse(prodYearWeekData[3] + prodYearWeekData[2].Substring(0, 1), NumberStyles.HexNumber);
-                    yearWeek = (Convert.ToString(prodYearWeek / 53) + Convert.ToString(prodYearWeek % 53)).PadLeft(4, '0');
+                    yearWeek = Convert.ToString(prodYearWeek / 53).PadLeft(2, '0') + Convert.ToString(prodYearWeek % 53).PadLeft(2, '0');
                     // The unique number is bytes 1 and 0, little-endian, written in decimal and
                     // padded to five digits.
                     uniqueNumber = Convert.ToString(int.Parse(prodYearWeekData[1] + prodYearWeekData[0], NumberStyles.HexNumber)).PadLeft(5, '0');
@@ -2046,9 +2042,10 @@ namespace CAN_Reprogramming_Tool {
 
             // Create file path list
             edsFilePaths = new List<string>();
-            // The current EDS box is tried first, even when it is empty. That is why the list is
-            // never empty and the message below cannot appear.
-            edsFilePaths.Add(txtEDSFile.Text);
+            // The current EDS box is tried first, when it is not empty.
+            if (txtEDSFile.Text != "") {
+                edsFilePaths.Add(txtEDSFile.Text);
+            }
             foreach (var file in Directory.GetFiles(SUPPORT_DIR, "*.eds", SearchOption.TopDirectoryOnly)) {
                 if (!edsFilePaths.Contains(file)) {
                     edsFilePaths.Add(file);
