@@ -22,6 +22,7 @@ namespace CAN_Reprogramming_Tool.Tests {
                 Assert.Equal("Conencted to stackable charger", Get<Label>(form, "connectionStatus").Text);
 
                 Get<NumericUpDown>(form, "numNodeID").Value = 11;
+                File.Delete(Path.Combine(Dir, "config.txt"));
             } finally {
                 form.Close();
             }
