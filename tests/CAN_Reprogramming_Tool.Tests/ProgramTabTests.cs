@@ -110,14 +110,19 @@ namespace CAN_Reprogramming_Tool.Tests {
     }
 
     public class ProgrammingTests {
-        [Fact]
-        public void ProgramOneChargerThenChecksItsCrc() {
+        [Theory]
+        [InlineData(true, "Programming completed!", "CRC Matched.")]
+        [InlineData(false, "CRC check failed.", "CRC Mismatched.")]
+        public void ProgramOneChargerThenChecksItsCrc(bool crcOfTheBin, string status, string crcResult) {
             string bin = MakeBin(TempDir(), 1, 2, 0, 1);
-            MakeCRCFile(bin, "crc_s.txt", "nodeId(10)", "baudRate(250)");
+            string crcFile = MakeCRCFile(bin, "crc_s.txt", "nodeId(10)", "baudRate(250)");
+            if (!crcOfTheBin) {
+                File.WriteAllText(crcFile, "overallCRC(0)\n");
+            }
             using (MainForm form = OpenMainForm(Node(10))) {
                 Get<TextBox>(form, "txtSelectedFile").Text = bin;
-                Assert.Equal("Programming completed!", RunTask(form, 2));
-                Assert.Contains("CRC Matched.", Get<TextBox>(form, "txtProgrammingLog").Text);
+                Assert.Equal(status, RunTask(form, 2));
+                Assert.Contains(crcResult, Get<TextBox>(form, "txtProgrammingLog").Text);
             }
         }
 
@@ -130,17 +135,6 @@ namespace CAN_Reprogramming_Tool.Tests {
                 Assert.Equal("Programming completed!", RunTask(form, 2, "Program"));
                 string log = Get<TextBox>(form, "txtProgrammingLog").Text;
                 Assert.Equal(2, log.Split(new[] { "CRC Matched." }, StringSplitOptions.None).Length - 1);
-            }
-        }
-
-        [Fact]
-        public void CrcMismatchAfterProgrammingEndsInError() {
-            string bin = MakeBin(TempDir(), 1, 2, 0, 1);
-            File.WriteAllText(Path.Combine(Path.GetDirectoryName(bin), "crc_s.txt"), "overallCRC(0)\n");
-            using (MainForm form = OpenMainForm(Node(10))) {
-                Get<TextBox>(form, "txtSelectedFile").Text = bin;
-                Assert.Equal("CRC check failed.", RunTask(form, 2));
-                Assert.Contains("CRC Mismatched.", Get<TextBox>(form, "txtProgrammingLog").Text);
             }
         }
 
