@@ -38,10 +38,6 @@ namespace CAN_Reprogramming_Tool.Tests {
             File.WriteAllText(Path.Combine(Dir, "bus.txt"), text);
         }
 
-        public static string ReadBus() {
-            return File.ReadAllText(Path.Combine(Dir, "bus.txt"));
-        }
-
         public static string TempDir() {
             string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
             Directory.CreateDirectory(dir);
@@ -171,12 +167,11 @@ namespace CAN_Reprogramming_Tool.Tests {
         }
 
         public static object Get(object target, string name) {
-            Type type = target as Type ?? target.GetType();
-            for (; type != null; type = type.BaseType) {
+            for (Type type = target.GetType(); type != null; type = type.BaseType) {
                 FieldInfo field = type.GetField(name, ANY);
-                if (field != null) return field.GetValue(target is Type ? null : target);
+                if (field != null) return field.GetValue(target);
                 PropertyInfo property = type.GetProperty(name, ANY);
-                if (property != null) return property.GetValue(target is Type ? null : target);
+                if (property != null) return property.GetValue(target);
             }
             throw new MissingMemberException(name);
         }
