@@ -850,7 +850,7 @@ namespace CAN_Reprogramming_Tool {
             this.picCRCFileStatus.Location = new System.Drawing.Point(353, 12);
             this.picCRCFileStatus.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
             this.picCRCFileStatus.Name = "picCRCFileStatus";
-            this.picCRCFileStatus.Size = new System.Drawing.Size(59, 1);
+            this.picCRCFileStatus.Size = new System.Drawing.Size(59, 21);
             this.picCRCFileStatus.TabIndex = 5;
             this.picCRCFileStatus.TabStop = false;
             this.picCRCFileStatus.Visible = false;
