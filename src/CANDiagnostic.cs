@@ -281,8 +281,8 @@ namespace CAN_Reprogramming_Tool
             if (e.Url.ToString().Contains("SummaryLayout.html") == true)
             {
                 CANDiagnostic.tabControl.TabPages.Remove(thisPage);
-                CANDiagnostic.OpenSummaryPage(e.Url.ToString(), mainControl);
                 CANDiagnostic.nodeIdToTabPage.Remove(thisNodeId);
+                CANDiagnostic.OpenSummaryPage(e.Url.ToString(), mainControl);
                 return;
             }
             if (e.Url.ToString().StartsWith("file:///") == true)

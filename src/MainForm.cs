@@ -131,9 +131,11 @@ namespace CAN_Reprogramming_Tool {
                                 }
                             }
                         }
+                        subKey.Close();
                     }
 
                 }
+                key.Close();
             }
 
             if (vcRedistInstalled == false && key != null) {
@@ -633,6 +635,7 @@ namespace CAN_Reprogramming_Tool {
                         else sw.WriteLine(logText);
                     }
                 } catch (IOException) {
+                } catch (UnauthorizedAccessException) {
                 }
             }
         }
@@ -790,9 +793,9 @@ namespace CAN_Reprogramming_Tool {
             // that length counts the length byte itself, so recordSize - 1 bytes follow it.
             using (FileStream fs = new FileStream(binFilepath, FileMode.Open, FileAccess.Read)) {
                 int recordSize = fs.ReadByte();
-                // A zero length would make the buffer below negative in size, so the file is
-                // rejected outright.
-                if (recordSize == 0x00) { return false; }
+                // A zero length, or -1 for an empty file, would make the buffer below negative in
+                // size, so the file is rejected outright.
+                if (recordSize <= 0x00) { return false; }
                 byte[] bytes = new byte[recordSize - 1];
                 fs.Read(bytes, 0, recordSize - 1);
                 fs.Close();
@@ -864,6 +867,7 @@ namespace CAN_Reprogramming_Tool {
                 process.Start();
                 process.BeginOutputReadLine();
                 process.WaitForExit();
+                process.Close();
                 if (hexData != "") {
                     string[] hex = hexData.Split(' ');
                     // In the charger reply, token 0 is the variant, token 2 the major version and
@@ -1603,6 +1607,7 @@ namespace CAN_Reprogramming_Tool {
             process.Start();
             process.BeginOutputReadLine();
             process.WaitForExit();
+            process.Close();
 
             // With no hex line, the result is a single empty string. Callers that index [1] rely
             // on the utility printing "Failed" in a matching line, otherwise the index is out of
@@ -1897,7 +1902,7 @@ namespace CAN_Reprogramming_Tool {
             objectIDToDescription.Clear();
 
             // read the object definitions out of the EDS file and store them
-            Regex regexObjectName = new Regex(@"\[(\w{4})(?:sub(\d))?\]");
+            Regex regexObjectName = new Regex(@"\[(\w{4})(?:sub([0-9A-Fa-f]+))?\]");
             Regex regexHex = new Regex(@"0x([0-9A-F]+)");
 
             for (int i = 0; i < lines.Length; i++) {
@@ -1936,17 +1941,17 @@ namespace CAN_Reprogramming_Tool {
                                 string hexIntStr = regexHex.Match(lineContents["DefaultValue"]).Groups[1].Value;
                                 p.defaultValue = Convert.ToInt32(hexIntStr, 16);
                             } else {
-                                // Values without a 0x prefix are parsed as decimal. Text such as
-                                // $NODEID+0x180 still matches the hex pattern, and only its hex
-                                // part is kept.
-                                p.defaultValue = Convert.ToInt32(lineContents["DefaultValue"]);
+                                // Values without a 0x prefix are parsed as decimal, and an empty or
+                                // symbolic value leaves 0. Text such as $NODEID+0x180 still matches
+                                // the hex pattern, and only its hex part is kept.
+                                Int32.TryParse(lineContents["DefaultValue"], out p.defaultValue);
                             }
                         }
 
                         // A sub section must follow its parent section. Otherwise the outer lookup
                         // throws, because the parent dictionary is created only when the parent
                         // section is read.
-                        objectIDToSubIdxPDO[match.Groups[1].Value][Convert.ToInt32(match.Groups[2].Value)] = p;
+                        objectIDToSubIdxPDO[match.Groups[1].Value][Convert.ToInt32(match.Groups[2].Value, 16)] = p;
                     }
                 }
             }

@@ -67,6 +67,10 @@ namespace CAN_Reprogramming_Tool.Tests {
                 Call(tab, "WebBrowser_Navigating", null, new WebBrowserNavigatingEventArgs(new Uri(SUMMARY_URL + "13,\"br\":250}"), ""));
                 Assert.Equal(new[] { "Configuration", "Node Id: 7", "Node Id: 13" }, TabTitles());
                 Assert.False(CANDiagnostic.nodeIdToTabPage.ContainsKey(12));
+
+                Call(CANDiagnostic.nodeIdToTabPage[13], "WebBrowser_Navigating", null, new WebBrowserNavigatingEventArgs(new Uri(SUMMARY_URL + "13,\"br\":500}"), ""));
+                Assert.Equal(new[] { "Configuration", "Node Id: 7", "Node Id: 13" }, TabTitles());
+                Assert.Contains(CANDiagnostic.nodeIdToTabPage[13].thisPage, CANDiagnostic.tabControl.TabPages.Cast<TabPage>());
             }
         }
 

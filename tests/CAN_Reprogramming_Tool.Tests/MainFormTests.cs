@@ -68,12 +68,14 @@ namespace CAN_Reprogramming_Tool.Tests {
         public void ReadEdsFileTakesHexNodeIdAndDecimalValues() {
             string eds = Path.Combine(TempDir(), "values.eds");
             File.WriteAllText(eds, "[1200]\nParameterName=SDO\nSubNumber=3\n\n[1200sub0]\nParameterName=Count\nDefaultValue=2\n\n" +
-                "[1200sub1]\nParameterName=Rx\nDefaultValue=$NODEID+0x600\n\n[1200sub2]\nParameterName=Tx\nDefaultValue=0x5A0\n\n[1018]\nParameterName=Identity\n");
+                "[1200sub1]\nParameterName=Rx\nDefaultValue=$NODEID+0x600\n\n[1200sub2]\nParameterName=Tx\nDefaultValue=0x5A0\n\n[1018]\nParameterName=Identity\n\n" +
+                "[1008]\nParameterName=Device name\nSubNumber=1\n\n[1008sub0]\nParameterName=Name\nDefaultValue=\n");
             using (MainForm form = OpenMainForm("")) {
                 Assert.True((bool)Call(form, "ReadEDSFile", eds));
                 var objects = Get<Dictionary<string, Dictionary<int, MainForm.PDO>>>(form, "objectIDToSubIdxPDO");
                 Assert.Equal(new[] { 2, 0x600, 0x5A0 }, objects["1200"].Values.Select(p => p.defaultValue));
                 Assert.Equal("Identity", objects["1018"][0].parameterName);
+                Assert.Equal(0, objects["1008"][0].defaultValue);
 
                 File.WriteAllText(eds, "[1300sub1]\nParameterName=Orphan\nDefaultValue=1\n");
                 Assert.Throws<KeyNotFoundException>(() => Call(form, "ReadEDSFile", eds));

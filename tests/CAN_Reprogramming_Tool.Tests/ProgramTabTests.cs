@@ -175,6 +175,9 @@ namespace CAN_Reprogramming_Tool.Tests {
                 Set(form, "logFileTpl", Path.Combine(dir, "log_#USER#_#DATE#.txt"));
                 Call(form, "AddTextToProgrammingLog", "first");
                 Call(form, "AddTextToProgrammingLog", "second\r\n\r\n");
+                Set(form, "logFileTpl", dir);
+                Call(form, "AddTextToProgrammingLog", "third");
+                Assert.EndsWith("third" + Environment.NewLine, Get<TextBox>(form, "txtProgrammingLog").Text);
             }
             string logFile = Directory.GetFiles(dir).Single();
             Assert.EndsWith("_" + DateTime.Now.ToString("yyyyMMdd") + ".txt", logFile);
