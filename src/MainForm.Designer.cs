@@ -45,7 +45,7 @@ namespace CAN_Reprogramming_Tool {
             this.label13 = new System.Windows.Forms.Label();
             this.label14 = new System.Windows.Forms.Label();
             this.tableLayoutPanel6 = new System.Windows.Forms.TableLayoutPanel();
-            this.chargerCOBIDOverwriteBtn = new System.Windows.Forms.Button();
+            this.programmerCOBIDOverwriteBtn = new System.Windows.Forms.Button();
             this.tableLayoutPanel9 = new System.Windows.Forms.TableLayoutPanel();
             this.programmerCOBIDTextField = new System.Windows.Forms.TextBox();
             this.label1 = new System.Windows.Forms.Label();
@@ -53,7 +53,7 @@ namespace CAN_Reprogramming_Tool {
             this.tableLayoutPanel10 = new System.Windows.Forms.TableLayoutPanel();
             this.label8 = new System.Windows.Forms.Label();
             this.chargerCOBIDTextField = new System.Windows.Forms.TextBox();
-            this.programmerCOBIDOverwriteBtn = new System.Windows.Forms.Button();
+            this.chargerCOBIDOverwriteBtn = new System.Windows.Forms.Button();
             this.btnDetectSettings = new System.Windows.Forms.Button();
             this.picDetectSettingsStatus = new System.Windows.Forms.PictureBox();
             this.tableLayoutPanel11 = new System.Windows.Forms.TableLayoutPanel();
@@ -405,7 +405,7 @@ namespace CAN_Reprogramming_Tool {
             this.tableLayoutPanel6.ColumnCount = 2;
             this.tableLayoutPanel6.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 75F));
             this.tableLayoutPanel6.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 25F));
-            this.tableLayoutPanel6.Controls.Add(this.chargerCOBIDOverwriteBtn, 1, 0);
+            this.tableLayoutPanel6.Controls.Add(this.programmerCOBIDOverwriteBtn, 1, 0);
             this.tableLayoutPanel6.Controls.Add(this.tableLayoutPanel9, 0, 0);
             this.tableLayoutPanel6.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel6.Location = new System.Drawing.Point(41, 189);
@@ -416,18 +416,18 @@ namespace CAN_Reprogramming_Tool {
             this.tableLayoutPanel6.Size = new System.Drawing.Size(332, 27);
             this.tableLayoutPanel6.TabIndex = 10;
             // 
-            // chargerCOBIDOverwriteBtn
+            // programmerCOBIDOverwriteBtn
             // 
-            this.chargerCOBIDOverwriteBtn.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
-            this.chargerCOBIDOverwriteBtn.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.chargerCOBIDOverwriteBtn.Location = new System.Drawing.Point(249, 1);
-            this.chargerCOBIDOverwriteBtn.Margin = new System.Windows.Forms.Padding(0);
-            this.chargerCOBIDOverwriteBtn.Name = "chargerCOBIDOverwriteBtn";
-            this.chargerCOBIDOverwriteBtn.Size = new System.Drawing.Size(83, 25);
-            this.chargerCOBIDOverwriteBtn.TabIndex = 9;
-            this.chargerCOBIDOverwriteBtn.Text = "Override";
-            this.chargerCOBIDOverwriteBtn.UseVisualStyleBackColor = true;
-            this.chargerCOBIDOverwriteBtn.Click += new System.EventHandler(this.chargerCOBIDOverwriteBtn_Click);
+            this.programmerCOBIDOverwriteBtn.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+            this.programmerCOBIDOverwriteBtn.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.programmerCOBIDOverwriteBtn.Location = new System.Drawing.Point(249, 1);
+            this.programmerCOBIDOverwriteBtn.Margin = new System.Windows.Forms.Padding(0);
+            this.programmerCOBIDOverwriteBtn.Name = "programmerCOBIDOverwriteBtn";
+            this.programmerCOBIDOverwriteBtn.Size = new System.Drawing.Size(83, 25);
+            this.programmerCOBIDOverwriteBtn.TabIndex = 9;
+            this.programmerCOBIDOverwriteBtn.Text = "Override";
+            this.programmerCOBIDOverwriteBtn.UseVisualStyleBackColor = true;
+            this.programmerCOBIDOverwriteBtn.Click += new System.EventHandler(this.programmerCOBIDOverwriteBtn_Click);
             // 
             // tableLayoutPanel9
             // 
@@ -452,7 +452,7 @@ namespace CAN_Reprogramming_Tool {
             this.programmerCOBIDTextField.Name = "programmerCOBIDTextField";
             this.programmerCOBIDTextField.Size = new System.Drawing.Size(218, 20);
             this.programmerCOBIDTextField.TabIndex = 8;
-            this.programmerCOBIDTextField.TextChanged += new System.EventHandler(this.chargerCOBIDTextField_TextChanged);
+            this.programmerCOBIDTextField.TextChanged += new System.EventHandler(this.programmerCOBIDTextField_TextChanged);
             // 
             // label1
             // 
@@ -472,7 +472,7 @@ namespace CAN_Reprogramming_Tool {
             this.tableLayoutPanel7.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 75F));
             this.tableLayoutPanel7.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 25F));
             this.tableLayoutPanel7.Controls.Add(this.tableLayoutPanel10, 0, 0);
-            this.tableLayoutPanel7.Controls.Add(this.programmerCOBIDOverwriteBtn, 1, 0);
+            this.tableLayoutPanel7.Controls.Add(this.chargerCOBIDOverwriteBtn, 1, 0);
             this.tableLayoutPanel7.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel7.Location = new System.Drawing.Point(41, 243);
             this.tableLayoutPanel7.Margin = new System.Windows.Forms.Padding(0);
@@ -517,20 +517,20 @@ namespace CAN_Reprogramming_Tool {
             this.chargerCOBIDTextField.Name = "chargerCOBIDTextField";
             this.chargerCOBIDTextField.Size = new System.Drawing.Size(218, 20);
             this.chargerCOBIDTextField.TabIndex = 9;
-            this.chargerCOBIDTextField.TextChanged += new System.EventHandler(this.programmerCOBIDTextField_TextChanged);
+            this.chargerCOBIDTextField.TextChanged += new System.EventHandler(this.chargerCOBIDTextField_TextChanged);
             // 
-            // programmerCOBIDOverwriteBtn
+            // chargerCOBIDOverwriteBtn
             // 
-            this.programmerCOBIDOverwriteBtn.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
-            this.programmerCOBIDOverwriteBtn.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.programmerCOBIDOverwriteBtn.Location = new System.Drawing.Point(249, 0);
-            this.programmerCOBIDOverwriteBtn.Margin = new System.Windows.Forms.Padding(0);
-            this.programmerCOBIDOverwriteBtn.Name = "programmerCOBIDOverwriteBtn";
-            this.programmerCOBIDOverwriteBtn.Size = new System.Drawing.Size(83, 25);
-            this.programmerCOBIDOverwriteBtn.TabIndex = 10;
-            this.programmerCOBIDOverwriteBtn.Text = "Override";
-            this.programmerCOBIDOverwriteBtn.UseVisualStyleBackColor = true;
-            this.programmerCOBIDOverwriteBtn.Click += new System.EventHandler(this.programmerCOBIDOverwriteBtn_Click);
+            this.chargerCOBIDOverwriteBtn.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+            this.chargerCOBIDOverwriteBtn.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.chargerCOBIDOverwriteBtn.Location = new System.Drawing.Point(249, 0);
+            this.chargerCOBIDOverwriteBtn.Margin = new System.Windows.Forms.Padding(0);
+            this.chargerCOBIDOverwriteBtn.Name = "chargerCOBIDOverwriteBtn";
+            this.chargerCOBIDOverwriteBtn.Size = new System.Drawing.Size(83, 25);
+            this.chargerCOBIDOverwriteBtn.TabIndex = 10;
+            this.chargerCOBIDOverwriteBtn.Text = "Override";
+            this.chargerCOBIDOverwriteBtn.UseVisualStyleBackColor = true;
+            this.chargerCOBIDOverwriteBtn.Click += new System.EventHandler(this.chargerCOBIDOverwriteBtn_Click);
             // 
             // btnDetectSettings
             // 
@@ -1363,9 +1363,9 @@ namespace CAN_Reprogramming_Tool {
         private System.Windows.Forms.TextBox txtReadChargerLog;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel5;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel6;
-        private System.Windows.Forms.Button chargerCOBIDOverwriteBtn;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel7;
         private System.Windows.Forms.Button programmerCOBIDOverwriteBtn;
+        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel7;
+        private System.Windows.Forms.Button chargerCOBIDOverwriteBtn;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel8;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel9;
         private System.Windows.Forms.Label label1;

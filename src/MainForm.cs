@@ -1961,12 +1961,12 @@ namespace CAN_Reprogramming_Tool {
 
         #region Detect Settings
 
-        private void chargerCOBIDTextField_TextChanged(object sender, EventArgs e) {
+        private void programmerCOBIDTextField_TextChanged(object sender, EventArgs e) {
             picDetectSettingsStatus.Image = null;
             Settings.values["ChargerCOBId"] = ((TextBox)sender).Text;
         }
 
-        private void programmerCOBIDTextField_TextChanged(object sender, EventArgs e) {
+        private void chargerCOBIDTextField_TextChanged(object sender, EventArgs e) {
             picDetectSettingsStatus.Image = null;
             Settings.values["ProgrammerCOBId"] = ((TextBox)sender).Text;
         }
@@ -1993,11 +1993,11 @@ namespace CAN_Reprogramming_Tool {
             }
         }
 
-        private void chargerCOBIDOverwriteBtn_Click(object sender, EventArgs e) {
+        private void programmerCOBIDOverwriteBtn_Click(object sender, EventArgs e) {
             programmerCOBIDTextField.ReadOnly = false;
         }
 
-        private void programmerCOBIDOverwriteBtn_Click(object sender, EventArgs e) {
+        private void chargerCOBIDOverwriteBtn_Click(object sender, EventArgs e) {
             chargerCOBIDTextField.ReadOnly = false;
         }
 

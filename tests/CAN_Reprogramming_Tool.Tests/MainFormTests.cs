@@ -88,8 +88,8 @@ namespace CAN_Reprogramming_Tool.Tests {
             using (MainForm form = OpenMainForm("", null, EDS_FILE)) {
                 TextBox programmer = Get<TextBox>(form, "programmerCOBIDTextField");
                 TextBox charger = Get<TextBox>(form, "chargerCOBIDTextField");
-                Call(form, "chargerCOBIDOverwriteBtn_Click", null, EventArgs.Empty);
                 Call(form, "programmerCOBIDOverwriteBtn_Click", null, EventArgs.Empty);
+                Call(form, "chargerCOBIDOverwriteBtn_Click", null, EventArgs.Empty);
                 Assert.False(programmer.ReadOnly);
                 Assert.False(charger.ReadOnly);
 
