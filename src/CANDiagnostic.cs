@@ -156,7 +156,6 @@ namespace CAN_Reprogramming_Tool
 
     private void rightClickTabMenu_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
     {
-      var tmp = e.ClickedItem;
       tabControl1.TabPages.Remove(rightClickedPage);
     }
 

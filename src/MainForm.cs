@@ -106,8 +106,7 @@ namespace CAN_Reprogramming_Tool {
             // The VC++ runtime check looks under the installer dependency keys for a display name
             // containing Visual, C++, Redistributable and (x86). The word after C++ must be a year
             // of 2015 or later.
-            RegistryKey key = Registry.LocalMachine;
-            key = key.OpenSubKey(@"SOFTWARE\Classes\Installer\Dependencies");
+            RegistryKey key = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Classes\Installer\Dependencies");
 
             // A missing key and a missing match each show the message once. The second check is
             // guarded by key != null so the message does not appear twice.
@@ -265,12 +264,12 @@ namespace CAN_Reprogramming_Tool {
                     nodeIds.Add(Convert.ToInt32(numNodeID.Value));
                     // Queries the configured node for how many sub-nodes follow it. Each sub-node
                     // entry, at sub-index 1..n, holds a node ID to add to the list.
-                    string[] networkData = GetValueFromCharger(16512, 0, 4, 1, Convert.ToInt32(cmbBaudRate.Text), Convert.ToInt32(Convert.ToInt32(numNodeID.Value)), Convert.ToInt32(Settings.values["PCANChannel"]));
+                    string[] networkData = GetValueFromCharger(16512, 0, 4, 1, Convert.ToInt32(cmbBaudRate.Text), Convert.ToInt32(numNodeID.Value), Convert.ToInt32(Settings.values["PCANChannel"]));
                     if (networkData[1] != "Failed") {
                         // The count comes from the two reply bytes, least significant first,
                         // parsed as hex.
                         for (int k = 1; k <= Convert.ToUInt16(networkData[1] + networkData[0], 16); k++) {
-                            string[] subNodeData = GetValueFromCharger(16512, k, 4, 1, Convert.ToInt32(cmbBaudRate.Text), Convert.ToInt32(Convert.ToInt32(numNodeID.Value)), Convert.ToInt32(Settings.values["PCANChannel"]));
+                            string[] subNodeData = GetValueFromCharger(16512, k, 4, 1, Convert.ToInt32(cmbBaudRate.Text), Convert.ToInt32(numNodeID.Value), Convert.ToInt32(Settings.values["PCANChannel"]));
 
                             nodeIds.Add(Convert.ToInt32(subNodeData[1] + subNodeData[0], 16));
                         }
@@ -283,7 +282,7 @@ namespace CAN_Reprogramming_Tool {
                         // A node is counted only if the CRC read's joined text lacks this marker.
                         // The marker is what a failed read produces after joining, with FAILED in
                         // front of the utility prompt.
-                        if (GetChargerCRC(Convert.ToInt32(cmbBaudRate.Text), Convert.ToInt32(nodeId)).IndexOf("FAILEDCO_PCAN_DEMO>") < 0) {
+                        if (GetChargerCRC(Convert.ToInt32(cmbBaudRate.Text), nodeId).IndexOf("FAILEDCO_PCAN_DEMO>") < 0) {
                             // If the path contains NodeID_<n>\, each active node gets a copy of
                             // the path with its own ID in that folder name.
                             Regex rgx = new Regex(@"(.+)(NodeID_)([0-9]+)(\\.+)");
@@ -312,10 +311,10 @@ namespace CAN_Reprogramming_Tool {
 
                 case TC_IDX_DOWNLOAD:
                     nodeIds.Add(Convert.ToInt32(numNodeID.Value));
-                    string[] downloadNetworkData = GetValueFromCharger(16512, 0, 4, 1, Convert.ToInt32(cmbBaudRate.Text), Convert.ToInt32(Convert.ToInt32(numNodeID.Value)), Convert.ToInt32(Settings.values["PCANChannel"]));
+                    string[] downloadNetworkData = GetValueFromCharger(16512, 0, 4, 1, Convert.ToInt32(cmbBaudRate.Text), Convert.ToInt32(numNodeID.Value), Convert.ToInt32(Settings.values["PCANChannel"]));
                     if (downloadNetworkData[1] != "Failed") {
                         for (int k = 1; k <= Convert.ToUInt16(downloadNetworkData[1] + downloadNetworkData[0], 16); k++) {
-                            string[] subNodeData = GetValueFromCharger(16512, k, 4, 1, Convert.ToInt32(cmbBaudRate.Text), Convert.ToInt32(Convert.ToInt32(numNodeID.Value)), Convert.ToInt32(Settings.values["PCANChannel"]));
+                            string[] subNodeData = GetValueFromCharger(16512, k, 4, 1, Convert.ToInt32(cmbBaudRate.Text), Convert.ToInt32(numNodeID.Value), Convert.ToInt32(Settings.values["PCANChannel"]));
 
                             nodeIds.Add(Convert.ToInt32(subNodeData[1] + subNodeData[0], 16));
                         }
@@ -362,10 +361,10 @@ namespace CAN_Reprogramming_Tool {
             int numNodes = 0;
 
             nodeIds.Add(Convert.ToInt32(numNodeID.Value));
-            string[] networkData = GetValueFromCharger(16512, 0, 4, 1, Convert.ToInt32(cmbBaudRate.Text), Convert.ToInt32(Convert.ToInt32(numNodeID.Value)), Convert.ToInt32(Settings.values["PCANChannel"]));
+            string[] networkData = GetValueFromCharger(16512, 0, 4, 1, Convert.ToInt32(cmbBaudRate.Text), Convert.ToInt32(numNodeID.Value), Convert.ToInt32(Settings.values["PCANChannel"]));
             if (networkData[1] != "Failed") {
                 for (int k = 1; k <= Convert.ToUInt16(networkData[1] + networkData[0], 16); k++) {
-                    string[] subNodeData = GetValueFromCharger(16512, k, 4, 1, Convert.ToInt32(cmbBaudRate.Text), Convert.ToInt32(Convert.ToInt32(numNodeID.Value)), Convert.ToInt32(Settings.values["PCANChannel"]));
+                    string[] subNodeData = GetValueFromCharger(16512, k, 4, 1, Convert.ToInt32(cmbBaudRate.Text), Convert.ToInt32(numNodeID.Value), Convert.ToInt32(Settings.values["PCANChannel"]));
 
                     nodeIds.Add(Convert.ToInt32(subNodeData[1] + subNodeData[0], 16));
                 }
@@ -375,7 +374,7 @@ namespace CAN_Reprogramming_Tool {
 
             // Check how many nodes are active
             foreach (var nodeId in nodeIds) {
-                if (GetChargerCRC(Convert.ToInt32(cmbBaudRate.Text), Convert.ToInt32(nodeId)).IndexOf("FAILEDCO_PCAN_DEMO>") < 0) {
+                if (GetChargerCRC(Convert.ToInt32(cmbBaudRate.Text), nodeId).IndexOf("FAILEDCO_PCAN_DEMO>") < 0) {
                     numNodes++;
                 }
             }
@@ -812,8 +811,8 @@ namespace CAN_Reprogramming_Tool {
                         // recordSize - 3. Example: with recordSize 40, body bytes 0..36 land at
                         // crcBytes[1..37], and crcBytes[38] and [39] take the fillers.
                         System.Buffer.BlockCopy(bytes, 0, crcBytes, 1, recordSize - 3);
-                        crcBytes[recordSize - 2] = (byte)0xFF; // override TXID for CRC calc
-                        crcBytes[recordSize - 1] = (byte)0xFF; // override dependent for CRC calc
+                        crcBytes[recordSize - 2] = 0xFF; // override TXID for CRC calc
+                        crcBytes[recordSize - 1] = 0xFF; // override dependent for CRC calc
                         // The stored CRC is the last two body bytes, read little-endian.
                         ushort expectedCrc = BitConverter.ToUInt16(bytes, bytes.Length - 2);
                         ushort actualCrc = CRC.CalcCRC.crc16_ccitt_table(crcBytes, recordSize);
@@ -839,14 +838,14 @@ namespace CAN_Reprogramming_Tool {
                     byte[] byte_hardwareVariant = new byte[1];
                     byte[] byte_minHardwareVersion = new byte[4];
                     binReader.BaseStream.Seek(recordSize + 6, SeekOrigin.Begin); binReader.Read(byte_hardwareVariant, 0, 1);
-                    binHwVariant = Convert.ToInt32(byte_hardwareVariant[0]);
+                    binHwVariant = byte_hardwareVariant[0];
                     binReader.BaseStream.Seek(recordSize + 32, SeekOrigin.Begin); binReader.Read(byte_minHardwareVersion, 0, 4);
                     // Within the four-byte block, byte 0 is compared as the highest allowed major
                     // version, byte 2 as the lowest minor version and byte 3 as the lowest major
                     // version. Byte 1 is not used.
-                    binMaxMajorHwVersion = Convert.ToInt32(byte_minHardwareVersion[0]);
-                    binMinMinorHwVersion = Convert.ToInt32(byte_minHardwareVersion[2]);
-                    binMinMajorHwVersion = Convert.ToInt32(byte_minHardwareVersion[3]);
+                    binMaxMajorHwVersion = byte_minHardwareVersion[0];
+                    binMinMinorHwVersion = byte_minHardwareVersion[2];
+                    binMinMajorHwVersion = byte_minHardwareVersion[3];
                 } catch (Exception e) {
                     Console.WriteLine(e.StackTrace);
                     errorMsg = "Error retrieving hardware information from bin file"; return false;
@@ -923,7 +922,7 @@ namespace CAN_Reprogramming_Tool {
                             binContents = new byte[fs.ReadByte() + (fs.ReadByte() << 8) - 2];
                             fs.Read(binContents, 0, binContents.Length);
                         } else if (dependent != 2) {
-                            int packedSize = (int)((binContents[29] << 24) + (binContents[28] << 16) + (binContents[27] << 8) + (binContents[26]));
+                            int packedSize = (binContents[29] << 24) + (binContents[28] << 16) + (binContents[27] << 8) + (binContents[26]);
                             fs.Position += packedSize;
                             // If a skip runs to or past the end of the file, no data record
                             // exists, and the answer is false.
@@ -1216,8 +1215,7 @@ namespace CAN_Reprogramming_Tool {
             var process = GetPCANExeProcess(strCallStr);
             process.OutputDataReceived += (o, e) => {
                 if (e.Data != null) {
-                    string strLine = e.Data;
-                    AddTextToProgrammingLog(strLine);
+                    AddTextToProgrammingLog(e.Data);
                     if (e.Data.Contains("Program End --") && e.Data.Contains("Failed")) {
                         bSuccess = false;
                     }
@@ -1264,8 +1262,7 @@ namespace CAN_Reprogramming_Tool {
             var process = GetPCANExeProcess(strCallStr);
             process.OutputDataReceived += (o, e) => {
                 if (e.Data != null) {
-                    string strLine = e.Data;
-                    AddTextToProgrammingLog(strLine);
+                    AddTextToProgrammingLog(e.Data);
                     if (e.Data.Contains("Program End --") && e.Data.Contains("Failed")) {
                         bSuccess = false;
                     }
@@ -1312,8 +1309,7 @@ namespace CAN_Reprogramming_Tool {
             var process = GetPCANExeProcess(strCallStr);
             process.OutputDataReceived += (o, e) => {
                 if (e.Data != null) {
-                    string strLine = e.Data;
-                    AddTextToProgrammingLog(strLine);
+                    AddTextToProgrammingLog(e.Data);
                     // Failure is detected only from the utility's text. The exit code is never
                     // read, so a run with no "Program End --" line counts as success.
                     if (e.Data.Contains("Program End --") && e.Data.Contains("Failed")) {
@@ -1653,8 +1649,7 @@ namespace CAN_Reprogramming_Tool {
             bool bSuccess = true;
             process.OutputDataReceived += (o, e) => {
                 if (e.Data != null) {
-                    string strLine = e.Data;
-                    AddTextToChargerReadLog(strLine);
+                    AddTextToChargerReadLog(e.Data);
                     if (e.Data.Contains("Program End --") && e.Data.Contains("Failed")) {
                         bSuccess = false;
                     }
@@ -1717,8 +1712,7 @@ namespace CAN_Reprogramming_Tool {
 
             process2.OutputDataReceived += (o, e) => {
                 if (e.Data != null) {
-                    string strLine = e.Data;
-                    AddTextToProgrammingLog(strLine);
+                    AddTextToProgrammingLog(e.Data);
                     if (e.Data.Contains("Program End --") && e.Data.Contains("Failed")) {
                         bSuccess = false;
                     }
@@ -1846,8 +1840,8 @@ namespace CAN_Reprogramming_Tool {
             // first code byte, and ends with a zero delimiter. lastZeroIdx points at the code byte
             // still to be filled in.
             List<byte> COBSBytes = new List<byte>();
-            COBSBytes.Add((byte)0x00);
-            COBSBytes.Add((byte)0x00);
+            COBSBytes.Add(0x00);
+            COBSBytes.Add(0x00);
             int lastZeroIdx = 1;
             // idxOffSet is the distance from an input index to its output index. It starts at 2
             // for the two leading bytes and grows by one each time an extra code byte is inserted.
@@ -1861,8 +1855,8 @@ namespace CAN_Reprogramming_Tool {
                     COBSBytes[lastZeroIdx] = (byte)(i + idxOffSet - lastZeroIdx);
                     lastZeroIdx = i + idxOffSet;
                 } else if ((i + idxOffSet - lastZeroIdx) == 0xFF) {
-                    COBSBytes[lastZeroIdx] = (byte)0xFF;
-                    COBSBytes.Add((byte)0x00);
+                    COBSBytes[lastZeroIdx] = 0xFF;
+                    COBSBytes.Add(0x00);
                     lastZeroIdx = i + idxOffSet;
                     idxOffSet++;
                 }
@@ -1878,7 +1872,7 @@ namespace CAN_Reprogramming_Tool {
             }
 
             // The final zero is the frame delimiter.
-            COBSBytes.Add((byte)0x00);
+            COBSBytes.Add(0x00);
             return COBSBytes.ToArray();
         }
 
