@@ -123,11 +123,11 @@ namespace CAN_Reprogramming_Tool
                     nodeIdToUse = Convert.ToInt32(queryField.Split(':')[1]);
                 }
             }
-            WebBrowserTab tmp;
-            if (nodeIdToTabPage.TryGetValue(nodeIdToUse, out tmp) == true && tabControl.TabPages.Contains(tmp.thisPage) == true)
+            WebBrowserTab openTab;
+            if (nodeIdToTabPage.TryGetValue(nodeIdToUse, out openTab) == true && tabControl.TabPages.Contains(openTab.thisPage) == true)
             {
-                tabControl.SelectTab(tmp.thisPage);
-                tmp.webBrowser.ObjectForScripting = mainControl;
+                tabControl.SelectTab(openTab.thisPage);
+                openTab.webBrowser.ObjectForScripting = mainControl;
                 return;
             }
             WebBrowserTab newWbTab = new WebBrowserTab(new Uri(bstrURL), tabControl, nodeIdToUse, mainControl);
@@ -234,7 +234,7 @@ namespace CAN_Reprogramming_Tool
             webBrowser.Navigate(new Uri(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ConfigurationLayout.html")));
         }
 
-    private void myWebBrowserCtrl1_NewWindow3(ref object ppDisp, ref bool cancel, uint dwFlagsobject, object sender, string bstrURL)
+    private void myWebBrowserCtrl1_NewWindow3(ref object ppDisp, ref bool cancel, uint dwFlags, object sender, string bstrURL)
     {
       cancel = true;
       CANDiagnostic.OpenSummaryPage(bstrURL, mainControl);
@@ -293,7 +293,7 @@ namespace CAN_Reprogramming_Tool
 
         }
 
-        private void myWebBrowserCtrl1_NewWindow3(ref object ppDisp, ref bool cancel, uint dwFlagsobject, object sender, string bstrURL)
+        private void myWebBrowserCtrl1_NewWindow3(ref object ppDisp, ref bool cancel, uint dwFlags, object sender, string bstrURL)
         {
           cancel = true;
           CANDiagnostic.OpenSummaryPage(bstrURL, mainControl);

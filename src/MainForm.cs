@@ -1090,9 +1090,9 @@ namespace CAN_Reprogramming_Tool {
                         string nodeId = GetNodeIDFromFile(crcFilePath);
                         if (nodeId == "") { nodeId = Settings.values["NodeID"]; }
                         if (nodeId != "") {
-                            string[] temp = GetValueFromCharger(16512, 0, 4, 1, Convert.ToInt32(Settings.values["BaudRate"]), Convert.ToInt32(nodeId), Convert.ToInt32(Settings.values["PCANChannel"]));
-                            if (temp[1] != "Failed") {
-                                for (int k = 1; k <= Convert.ToUInt16(temp[1] + temp[0], 16); k++) {
+                            string[] networkData = GetValueFromCharger(16512, 0, 4, 1, Convert.ToInt32(Settings.values["BaudRate"]), Convert.ToInt32(nodeId), Convert.ToInt32(Settings.values["PCANChannel"]));
+                            if (networkData[1] != "Failed") {
+                                for (int k = 1; k <= Convert.ToUInt16(networkData[1] + networkData[0], 16); k++) {
                                     string[] subNodeData = GetValueFromCharger(16512, k, 4, 1, Convert.ToInt32(Settings.values["BaudRate"]), Convert.ToInt32(nodeId), Convert.ToInt32(Settings.values["PCANChannel"]));
 
                                     // Get the node Id from charger, check is that subnodes have the same crc value
@@ -1182,8 +1182,8 @@ namespace CAN_Reprogramming_Tool {
             double logEquation = Math.Pow(1.65, Math.Sqrt(1000.0 / baudRate)) * 1450.0 / 1000; // equation that represents required programming time relative to baud.
             // Files under about 28.6 kB make this term negative, which shortens the estimate below
             // the offset.
-            double eq2 = (fileSize * 1.75 - 50000) / 50000.0 * logEquation;
-            double transferTime = offSet + eq2;
+            double sizeTime = (fileSize * 1.75 - 50000) / 50000.0 * logEquation;
+            double transferTime = offSet + sizeTime;
             double tol = 1.1; // safety factor
             return transferTime * tol;
         }
@@ -1701,7 +1701,7 @@ namespace CAN_Reprogramming_Tool {
             bool bSuccess = true;
             AddTextToProgrammingLog(GetTextLogHeader("Reading Values"));
 
-            Process process2 = GetPCANExeProcess("-mode 1 -br " + BaudRate +
+            Process readProcess = GetPCANExeProcess("-mode 1 -br " + BaudRate +
                                     " -tout 10" +
                                     " -nodeId " + NodeID +
                                     " -rdIdx 11777" +
@@ -1710,7 +1710,7 @@ namespace CAN_Reprogramming_Tool {
                                     " -fout \"" + filePath + "\"" +
                                     " -channel " + PCANChannel);
 
-            process2.OutputDataReceived += (o, e) => {
+            readProcess.OutputDataReceived += (o, e) => {
                 if (e.Data != null) {
                     AddTextToProgrammingLog(e.Data);
                     if (e.Data.Contains("Program End --") && e.Data.Contains("Failed")) {
@@ -1718,10 +1718,10 @@ namespace CAN_Reprogramming_Tool {
                     }
                 }
             };
-            process2.Start();
+            readProcess.Start();
             AddTextToProgrammingLog(GetTextLogHeader("Getting Life Log"));
-            process2.BeginOutputReadLine();
-            process2.WaitForExit();
+            readProcess.BeginOutputReadLine();
+            readProcess.WaitForExit();
             return bSuccess;
         }
 
@@ -1798,17 +1798,17 @@ namespace CAN_Reprogramming_Tool {
             // as 1408.
             if (objectIDToSubIdxPDO.ContainsKey("1200")) {
                 // Get Programmer COBID
-                int COBID1 = 0x580;
+                int programmerCOBID = 0x580;
                 // If the text does not parse as hex, the argument is left out and the utility uses
                 // its own default.
-                if (Int32.TryParse(programmerCOBIDTextField.Text, System.Globalization.NumberStyles.HexNumber, new CultureInfo("en-US"), out COBID1)) {
-                    pcanExeArgs += "-programmer_COBId " + COBID1.ToString() + " ";
+                if (Int32.TryParse(programmerCOBIDTextField.Text, System.Globalization.NumberStyles.HexNumber, new CultureInfo("en-US"), out programmerCOBID)) {
+                    pcanExeArgs += "-programmer_COBId " + programmerCOBID.ToString() + " ";
                 }
 
                 // Get Charger COBID
-                int COBID2 = 0x600;
-                if (Int32.TryParse(chargerCOBIDTextField.Text, System.Globalization.NumberStyles.HexNumber, new CultureInfo("en-US"), out COBID2)) {
-                    pcanExeArgs += "-charger_COBId " + COBID2.ToString() + " ";
+                int chargerCOBID = 0x600;
+                if (Int32.TryParse(chargerCOBIDTextField.Text, System.Globalization.NumberStyles.HexNumber, new CultureInfo("en-US"), out chargerCOBID)) {
+                    pcanExeArgs += "-charger_COBId " + chargerCOBID.ToString() + " ";
                 }
             }
 
@@ -2023,9 +2023,9 @@ namespace CAN_Reprogramming_Tool {
                 string line = "";
                 using (StreamReader reader = new StreamReader(Path.Combine(SUPPORT_DIR, "nodeIdScan.txt"))) {
                     while ((line = reader.ReadLine()) != null) {
-                        int temp2 = 0;
-                        if (int.TryParse(line, out temp2)) {
-                            nodeIds.Add(temp2);
+                        int scannedNodeId = 0;
+                        if (int.TryParse(line, out scannedNodeId)) {
+                            nodeIds.Add(scannedNodeId);
                         }
                     }
                      reader.Close();
@@ -2093,17 +2093,17 @@ namespace CAN_Reprogramming_Tool {
             if (detectedNodes.Count > 0) {
                 string detectedNodeIds = "";
                 // Prefer master nodes, then the lowest node id
-                Dictionary<int, Tuple<int, int, bool>> sortBaudMinusPriority = new Dictionary<int, Tuple<int, int, bool>>();
+                Dictionary<int, Tuple<int, int, bool>> nodesBySortKey = new Dictionary<int, Tuple<int, int, bool>>();
                 foreach (Tuple<int, int, bool> tuple in detectedNodes) {
                     // The sort key is the node ID, plus 10000 for non-masters, so the minimum is
                     // the lowest master, or else the lowest node. Example: master 51 → 51 and
                     // slave 10 → 10010, so 51 is chosen. The same node found again under another
                     // EDS file gives the same tuple, which the set already removed, so Add does
                     // not hit a duplicate key.
-                    sortBaudMinusPriority.Add(tuple.Item2 + ((tuple.Item3)?0:10000), tuple);
+                    nodesBySortKey.Add(tuple.Item2 + ((tuple.Item3)?0:10000), tuple);
                     detectedNodeIds += "NodeId: " + tuple.Item2 + " " + ((tuple.Item3) ? "Master\n" : "\n");
                 }
-                var selectedNode = sortBaudMinusPriority[sortBaudMinusPriority.Keys.Min()];
+                var selectedNode = nodesBySortKey[nodesBySortKey.Keys.Min()];
 
                 MessageBox.Show("Detected the following NodeIds: \n" +
                     detectedNodeIds +
